@@ -874,6 +874,7 @@ public class GamePlay : MonoBehaviour
         {
              wheatDrop.wheatdRop = false ;
             AudioListener.pause = true;
+            StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl9", 9);
             StartCoroutine(waita());
 
@@ -882,6 +883,7 @@ public class GamePlay : MonoBehaviour
         {
              dropCity.cityWheat = false ;
             AudioListener.pause = true;
+            StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl10", 10);
             StartCoroutine(waita());
 
