@@ -31,6 +31,7 @@ public class ChangeTexture1 : MonoBehaviour
 	void Start ()
 	{
 		check = false;
+		StartCoroutine (Waits ());
 	}
 	
 	// Update is called once per frame

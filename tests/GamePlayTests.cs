@@ -254,4 +254,16 @@ public class GamePlayTests
         Play.Do("enter OPenDoor");
         Assert.True(animator.enabled);
     }
+
+    [Fact]
+    public void ThePlanterPaintsUnderItEachFrameFrom4Seconds()
+    {
+        Play.Level(4);
+        Assert.DoesNotContain("paint", Play.Do("wait 3.9"));
+        Assert.Equal(1f, Weight(2, 11, 0));
+        Play.Do("wait 0.2");
+        Assert.Equal(0f, Weight(2, 11, 0));
+        Assert.Equal(2f, Weight(2, 11, 2));
+        Assert.Equal(30, Play.Do("wait 0.5").Split('\n').Count(line => line.Trim() == "paint"));
+    }
 }
