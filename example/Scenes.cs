@@ -49,7 +49,7 @@ public static partial class Game
         Add<cameraPossition>("camera1").camera = Obj("camera1");
         Add<power>("power");
         var terrain = Add<Terrain>("Terrain");
-        terrain.terrainData = new TerrainData(16, 16, 6, new Vector3(512, 100, 512));
+        terrain.terrainData = new TerrainData(16, 16, 4, new Vector3(512, 100, 512));
         // The implements stand where their level's tractor starts: hall (level 1), Planter (4), sprayNozal (5).
         foreach (var (implement, x, z) in new[] { ("hall", 63.15f, 38f), ("Planter", 81.51f, 360.09f), ("sprayNozal", 71.88f, 101.31f) })
         {

@@ -56,7 +56,7 @@ public class ChangeTextureBack : MonoBehaviour {
 			mapY = (int)((transform.position.z - terrainPosition.z) / terrainData.size.z * terrainData.alphamapHeight);
 
 			map[mapY, mapX, 0] = element[0, 0, 0] = 0;
-			map[mapY, mapX, 3] = element[0, 0, 5] = 3;
+			map[mapY, mapX, 3] = element[0, 0, 3] = 3;
 			print (mapY);
 			myTerrain.terrainData.SetAlphamaps(mapX, mapY, element);
 			myTerrain.terrainData.SetAlphamaps(mapX - 1, mapY - 1, element);

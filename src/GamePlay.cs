@@ -199,6 +199,7 @@ public class GamePlay : MonoBehaviour
             var parentRotation = transform.rotation.eulerAngles;
             parentRotation.y = 360;
             player4.transform.rotation = Quaternion.Euler(parentRotation);
+            powerCount = 0;
             t8.SetActive(true);
             p8.SetActive(true);
             level8.SetActive(true);

@@ -146,8 +146,10 @@ public class LevelSelection : MonoBehaviour {
 	public void back()
 	{
 		Application.LoadLevel ("MainMenu");
-          AdsManager.Instance.ShowBackPressAds(AdsTypeAndDefaultSetting.LevelSelectionBack);
-          AdsManager.Instance.ShowAdmobLargeBannerAtBottomLeft();
+          if (AdsManager.Instance) {
+              AdsManager.Instance.ShowBackPressAds(AdsTypeAndDefaultSetting.LevelSelectionBack);
+              AdsManager.Instance.ShowAdmobLargeBannerAtBottomLeft();
+          }
 	}
 
 

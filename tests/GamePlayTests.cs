@@ -54,8 +54,8 @@ public class GamePlayTests
     [Fact]
     public void TwentyFivePlayerPickupsCompleteAPowerLevel()
     {
-        Play.Level(8);
-        Play.Do("click ok");
+        Play.Level(1);
+        Play.Do("click ok", "enter pickup1", "click pause", "click level", "click level8", "wait 4", "click ok");
         Enter("pickup", 24);
         Assert.Equal("96", Play.Find("power").GetComponent<Text>().text);
         Assert.Equal(0.96f, Play.Find("Power_Image").GetComponent<Image>().fillAmount, 3);
@@ -212,9 +212,9 @@ public class GamePlayTests
         Play.Do("click ok", "click up");
         Assert.True(GamePlay.checkBackPlug);
         Assert.Equal("1\n", Play.Do("wait 0.55").Replace("\r", ""));
-        Assert.Equal(3f, Weight(1, 1, 5));
+        Assert.Equal(3f, Weight(1, 1, 3));
         Assert.Equal(0f, Weight(0, 0, 0));
-        Assert.Equal(3f, Weight(2, 2, 5));
+        Assert.Equal(3f, Weight(2, 2, 3));
         Assert.Equal("1\n", Play.Do("wait 0.5").Replace("\r", ""));
         Play.Do("click down");
         Assert.False(GamePlay.checkBackPlug);
@@ -236,7 +236,7 @@ public class GamePlayTests
         Play.Do("wait 1.5");
         Assert.True(GamePlay.checkBackPlug);
         Assert.False(Play.Find("player2").GetComponent<Rigidbody>().isKinematic);
-        Assert.Equal(3f, Weight(2, 11, 5));
+        Assert.Equal(3f, Weight(2, 11, 3));
         Assert.InRange(Play.Find("Planter").transform.localEulerAngles.z, 345f, 352f);
         Play.Do("click BlaitDown", "wait 1");
         Assert.False(GamePlay.checkBackPlug);
