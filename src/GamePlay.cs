@@ -324,7 +324,7 @@ public class GamePlay : MonoBehaviour
             completeCheck = true;
             Level_fail();
         }
-        if (sandRemove.trolyreMove && LevelSelection.l == 2 && !completeCheck)
+        if (sandRemove.trolyRemoved && LevelSelection.l == 2 && !completeCheck)
         {
             completeCheck = true;
 
@@ -354,7 +354,7 @@ public class GamePlay : MonoBehaviour
                 Level_Complition();
             }
         }
-        if ( sandRemove.trolyreMove && LevelSelection.l == 6 && !completeCheck)
+        if ( sandRemove.trolyRemoved && LevelSelection.l == 6 && !completeCheck)
         {
             completeCheck = true;
             Level_Complition();
@@ -372,7 +372,7 @@ public class GamePlay : MonoBehaviour
                 Level_Complition();
             }
         }
-         if (LevelSelection.l == 9 && wheatDrop.wheatdRop && !completeCheck)
+         if (LevelSelection.l == 9 && wheatDrop.wheatDropped && !completeCheck)
         {
             completeCheck = true;
             Level_Complition();
@@ -817,7 +817,7 @@ public class GamePlay : MonoBehaviour
         {
                 // Task flags like this are static and outlive a reload. Clearing them here keeps a
                 // replay from completing instantly on its first frame.
-                sandRemove.trolyreMove = false ;   
+                sandRemove.trolyRemoved = false ;   
             AudioListener.pause = true;
             // waitforcam() and waita() run in parallel, with the camera cut at 2 s and the panel
             // at 4 s.
@@ -848,7 +848,7 @@ public class GamePlay : MonoBehaviour
         }
          if (LevelSelection.l == 6)
         {
-            sandRemove.trolyreMove = false;
+            sandRemove.trolyRemoved = false;
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl6", 6);
@@ -873,7 +873,7 @@ public class GamePlay : MonoBehaviour
         }
         if (LevelSelection.l == 9)
         {
-             wheatDrop.wheatdRop = false ;
+             wheatDrop.wheatDropped = false ;
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl9", 9);

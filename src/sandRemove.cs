@@ -6,18 +6,18 @@ public class sandRemove : MonoBehaviour
     /// Set when the Player enters this trigger, the sand delivered (levels 2 and 6); Start
     /// clears it because static values outlive scenes.
     /// </summary>
-    public static bool trolyreMove = false;
+    public static bool trolyRemoved = false;
 
     void Start()
     {
-		trolyreMove=false;
+		trolyRemoved=false;
     }
 
     void OnTriggerEnter(Collider col)
     {
         if (col.gameObject.tag=="Player")
 		{
-			trolyreMove=true;
+			trolyRemoved=true;
 		}
     }
 }

@@ -6,18 +6,18 @@ public class wheatDrop : MonoBehaviour
     /// Set when the Player enters this trigger, the wheat stored (level 9); Start
     /// clears it because static values outlive scenes.
     /// </summary>
-    public static bool wheatdRop = false;
+    public static bool wheatDropped = false;
 
     void Start()
     {
-		wheatdRop=false;
+		wheatDropped=false;
     }
 
     void OnTriggerEnter(Collider col)
     {
         if (col.gameObject.tag=="Player")
 		{
-			wheatdRop=true;
+			wheatDropped=true;
 		}
     }
 }
