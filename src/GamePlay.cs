@@ -467,8 +467,8 @@ public class GamePlay : MonoBehaviour
         {
             player3.GetComponent<RCC_CarControllerV3>().enabled = false;
         }
-        // A near-zero timeScale is used rather than 0, so scaled timers such as the 4 s in waita()
-        // still advance, just extremely slowly. resume() restores it to 1.
+        // A near-zero timeScale is used rather than 0, so scaled timers such as the 4 s in
+        // waitforpanel() still advance, just extremely slowly. resume() restores it to 1.
         Time.timeScale = 0.00001f;
 
         if (AdsManager.Instance)
@@ -536,7 +536,7 @@ public class GamePlay : MonoBehaviour
         Time.timeScale = 1f;
     }
 
-    IEnumerator waita()
+    IEnumerator waitforpanel()
     {   
           // The panel appears 4 s after completion. waitforcam() enables its task camera at 2 s,
           // so that camera shows for about 2 s before it is switched off here.
@@ -810,7 +810,7 @@ public class GamePlay : MonoBehaviour
             plantexTureChange.SetActive(true);
             AudioListener.pause = true;
             PlayerPrefs.SetInt("lvl1", 1);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
         }
 
         if ( LevelSelection.l == 2)
@@ -819,31 +819,31 @@ public class GamePlay : MonoBehaviour
                 // replay from completing instantly on its first frame.
                 sandRemove.trolyRemoved = false ;   
             AudioListener.pause = true;
-            // waitforcam() and waita() run in parallel, with the camera cut at 2 s and the panel
-            // at 4 s.
+            // waitforcam() and waitforpanel() run in parallel, with the camera cut at 2 s and the
+            // panel at 4 s.
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl2", 2);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
         }
         if ( LevelSelection.l == 3)
         {
                  carRemove.damgcarpark = false ;
             PlayerPrefs.SetInt("lvl3", 3);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
         }
         if ( LevelSelection.l == 4)
         {
             planplantertextureChange.SetActive(true);
             AudioListener.pause = true;
             PlayerPrefs.SetInt("lvl4", 4);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
         }
         if ( LevelSelection.l == 5)
         {
            
             AudioListener.pause = true;
                 PlayerPrefs.SetInt("lvl5", 5);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
         }
          if (LevelSelection.l == 6)
@@ -852,7 +852,7 @@ public class GamePlay : MonoBehaviour
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl6", 6);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
         }
         if (LevelSelection.l == 7)
@@ -861,14 +861,14 @@ public class GamePlay : MonoBehaviour
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl7", 7);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
         }
         if (LevelSelection.l == 8)
         {
             AudioListener.pause = true;
             PlayerPrefs.SetInt("lvl8", 8);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
         }
         if (LevelSelection.l == 9)
@@ -877,7 +877,7 @@ public class GamePlay : MonoBehaviour
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl9", 9);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
           }
           if (LevelSelection.l == 10)
@@ -886,7 +886,7 @@ public class GamePlay : MonoBehaviour
             AudioListener.pause = true;
             StartCoroutine(waitforcam());
             PlayerPrefs.SetInt("lvl10", 10);
-            StartCoroutine(waita());
+            StartCoroutine(waitforpanel());
 
           }
 
