@@ -112,7 +112,7 @@ public static partial class Game
                 if (f.FieldType == typeof(GameObject))
                     f.SetValue(c, Obj(f.Name));
                 else if (typeof(Component).IsAssignableFrom(f.FieldType))
-                    f.SetValue(c, (object)Obj(f.Name).components.Find(f.FieldType.IsInstanceOfType) ?? Obj(f.Name).AddComponent(f.FieldType));
+                    f.SetValue(c, Obj(f.Name).components.Find(f.FieldType.IsInstanceOfType) ?? Obj(f.Name).AddComponent(f.FieldType));
                 else if (f.FieldType == typeof(string))
                     f.SetValue(c, "");
                 else if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType))
